@@ -121,6 +121,7 @@ namespace GISdataDownloader
             this.limitAreaSQkm = newConfig.limitAreaSQkm;
             this.NO_AREA_LIMIT = newConfig.NO_AREA_LIMIT;
             this.NO_DELETE_DOWNLOADED_TILES = newConfig.NO_DELETE_DOWNLOADED_TILES;
+            this.NO_MERGE_INTO_ONE_RESULT = newConfig.NO_MERGE_INTO_ONE_RESULT;
             this.OSGEO4W_BAT_PATH = newConfig.OSGEO4W_BAT_PATH;
 
             for(var i = 0; i < newConfig.GSItiles.Count(); i++)

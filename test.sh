@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono and Xvfb.
+set -eu
+cd "$(dirname "$0")"
+dotnet build tests/GISdataDownloader.Tests -c Release -nologo -v q
+cd tests/GISdataDownloader.Tests/bin/Release/net48
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1920x1200x24" mono GISdataDownloader.Tests.exe

@@ -1,7 +1,9 @@
 #!/usr/bin/env bash
-# Builds the program and its tests, then runs the tests under Mono and Xvfb.
+# Builds the program, its stand-ins and its tests, then runs the tests under Mono and Xvfb.
 set -eu
 cd "$(dirname "$0")"
-dotnet build tests/GISdataDownloader.Tests -c Release -nologo -v q
+for project in src stubs/MapPage tests/GISdataDownloader.Tests; do
+  dotnet build "$project" -c Release -nologo -v q
+done
 cd tests/GISdataDownloader.Tests/bin/Release/net48
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1920x1200x24" mono GISdataDownloader.Tests.exe

@@ -357,6 +357,7 @@ namespace GISdataDownloader
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 sw.WriteLine("結果＝ダウンロード対象無しにより中止");
                 sw.Close();
+                gdalsw.Close();
                 return false;
             }else if(files_downloaded< all_num)
             {
@@ -1025,6 +1026,8 @@ namespace GISdataDownloader
                 try
                 {
                     sw.WriteLine("結果＝エラーにより中止");
+                    sw.Close();
+                    gdalsw.Close();
                 }
                 catch(Exception e2)
                 {

@@ -1,0 +1,244 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GISdataDownloader.Tests
+{
+    /// <summary>
+    /// タイルサーバ、cmd.exe、OSGeo4W の代わり(stubs/)を用意する。stubs/run と同じ準備
+    /// </summary>
+    public sealed class StandIns : IDisposable
+    {
+        public const int Port = 18181;
+        /// <summary>テストのプロジェクトフォルダを置く場所。終わったら消す</summary>
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "gsi-test-" + Guid.NewGuid().ToString("N"));
+        readonly Process server;
+
+        public StandIns()
+        {
+            string exeDir = Path.GetDirectoryName(Application.ExecutablePath);
+            string stubs = Path.GetFullPath(Path.Combine(exeDir, "..", "..", "..", "..", "..", "stubs"));
+            Environment.SetEnvironmentVariable("ComSpec", Path.Combine(stubs, "cmd"));
+            File.Copy(Path.Combine(stubs, "OSGeo4W.bat"), Path.Combine(exeDir, "OSGeo4W.bat"), true);
+            server = Process.Start(new ProcessStartInfo("mono", "TileServer.exe " + Port) { UseShellExecute = false, WorkingDirectory = exeDir });
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { System.Threading.Thread.Sleep(100); }
+            }
+            throw new InvalidOperationException("tile server did not start");
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.Dispose();
+            if (Directory.Exists(Root)) Directory.Delete(Root, true);
+        }
+    }
+
+    /// <summary>
+    /// 表示されたメッセージボックスの見出しを記録して閉じる
+    /// </summary>
+    sealed class MessageBoxWatcher : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Captions = new System.Collections.Generic.List<string>();
+        readonly Timer timer = new Timer { Interval = 200 };
+
+        public MessageBoxWatcher()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Captions.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+
+    /// <summary>
+    /// ConfirmDialogue と同じ呼び方で GSItile.downloadTiles を実行し、GDAL で結果を読む
+    /// </summary>
+    public class DownloadTests : IClassFixture<StandIns>
+    {
+        // 富士山付近: z15 で 4×3 枚, z16 で 30 枚
+        const double N = 35.37, E = 138.75, S = 35.35, W = 138.72;
+
+        static string NewProjectFolder()
+        {
+            string dir = Path.Combine(StandIns.Root, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static Form1 MainWindowOnStandIn()
+        {
+            var form = MainWindowTests.OpenMainWindow();
+            foreach (var tile in form.CFG.GSItiles)
+                tile.URI = tile.URI.Replace("https://cyberjapandata.gsi.go.jp", "http://localhost:" + StandIns.Port);
+            return form;
+        }
+
+        static string Run(string tool, string arguments)
+        {
+            var info = new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        static double[] Numbers(string json, string name)
+        {
+            var m = Regex.Match(json, "\"" + name + "\":\\s*\\[\\s*([-0-9.e]+),\\s*([-0-9.e]+)");
+            return new[] { double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) };
+        }
+
+        static int FeatureCount(string shp)
+        {
+            string info = Run("ogrinfo", "-so -al \"" + shp + "\"");
+            return int.Parse(Regex.Match(info, @"Feature Count: (\d+)").Groups[1].Value);
+        }
+
+        [Fact]
+        public void Elevation_MergesIntoOneGeoTiffCoveringTheExtent()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+
+                string tif = Path.Combine(project, "GSIData", "dem5a.tif");
+                string json = Run("gdalinfo", "-json \"" + tif + "\"");
+                Assert.Equal(new[] { 256.0 * 4, 256.0 * 3 }, Numbers(json, "size"));
+                // Web メルカトル(m)で範囲を含む
+                double[] upperLeft = Numbers(json, "upperLeft"), lowerRight = Numbers(json, "lowerRight");
+                Func<double, double> mx = lon => lon * Math.PI / 180 * 6378137;
+                Func<double, double> my = lat => Math.Log(Math.Tan((90 + lat) * Math.PI / 360)) * 6378137;
+                Assert.True(upperLeft[0] <= mx(W) && lowerRight[0] >= mx(E));
+                Assert.True(upperLeft[1] >= my(N) && lowerRight[1] <= my(S));
+                // 山頂(タイルサーバの高さ関数で約3800m)が正しい位置にある
+                double summit = double.Parse(Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 138.7274 35.3606"), CultureInfo.InvariantCulture);
+                Assert.InRange(summit, 3700, 3900);
+
+                string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
+                Assert.EndsWith("結果＝正常終了", log.TrimEnd());
+            }
+        }
+
+        [Fact]
+        public void Elevation_NoMergeCopiesEachTileAndDeletesTheDownloads()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                form.CFG.NO_MERGE_INTO_ONE_RESULT = true;
+                form.CFG.NO_DELETE_DOWNLOADED_TILES = false;
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+
+                var tifs = Directory.GetFiles(Path.Combine(project, "GSIData")).Select(Path.GetFileName).ToArray();
+                Assert.Equal(12, tifs.Length);
+                Assert.Contains("dem5a_29010_12938.tif", tifs);
+                Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(project, "temp", "dem5a")));
+
+                // 同じ名前のタイルが GSIData にあると変換でエラーになり、ログを閉じて終わる。もう一度実行できる
+                string log = Path.Combine(project, "dem5a.log");
+                using (var boxes = new MessageBoxWatcher())
+                {
+                    Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+                    Assert.EndsWith("結果＝エラーにより中止", File.ReadAllText(log, Encoding.GetEncoding("shift_jis")).TrimEnd());
+                    Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+                    Assert.Equal(new[] { "エラー", "エラー" }, boxes.Captions);
+                }
+            }
+        }
+
+        [Fact]
+        public void TilesOutsideJapan_AreReplacedByPlaceholdersWithAWarning()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            using (var boxes = new MessageBoxWatcher())
+            {
+                // 経度122度(日本の西端)をまたぐ範囲: z15 で西側の列は配信されない
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, 24.55, 122.04, 24.535, 121.99, caller, true));
+
+                Assert.Equal(new[] { "警告" }, boxes.Captions);
+                string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
+                Assert.Contains("警告＝一部のデータが欠損", log);
+                string tif = Path.Combine(project, "GSIData", "dem5a.tif");
+                // 代わりのタイル(e)は高さ0、配信されたタイルは値を持つ
+                Assert.Equal("0", Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 121.988 24.544").Trim());
+                Assert.InRange(double.Parse(Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 122.03 24.544"), CultureInfo.InvariantCulture), 50, 150);
+            }
+        }
+
+        [Fact]
+        public void NothingDelivered_StopsWithAnErrorAndCanRunAgain()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            using (var boxes = new MessageBoxWatcher())
+            {
+                // 日本の外(北緯10度)
+                Assert.False(form.CFG.GSItiles[0].downloadTiles(project, 10.01, 138.01, 10.0, 138.0, caller, true));
+                Assert.Equal(new[] { "エラー" }, boxes.Captions);
+                Assert.EndsWith("結果＝ダウンロード対象無しにより中止", File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis")).TrimEnd());
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+            }
+        }
+
+        [Fact]
+        public void Lines_AppendEveryTileIntoOneShapefile()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                Assert.True(form.CFG.GSItiles[5].downloadTiles(project, N, E, S, W, caller, true));
+                // 30 枚 × 3 本
+                Assert.Equal(90, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
+            }
+        }
+
+        [Fact]
+        public void FundamentalData_WritesTheTickedClassOnly()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                form.FQDset = 1;
+                form.SubsetFQD[2] = 1;
+                // z18 で 2×2 枚
+                Assert.True(form.CFG.GSItiles[8].downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+
+                Assert.Equal(4 * 6, FeatureCount(Path.Combine(project, "fqd_polylines.shp")));
+                string wl = Path.Combine(project, "fqd_WL.shp");
+                Assert.Equal(4, FeatureCount(wl));
+                string classes = Run("ogrinfo", "-q -dialect SQLITE -sql \"SELECT DISTINCT class FROM fqd_WL\" \"" + wl + "\"");
+                Assert.Contains("class (String) = WL", classes);
+                Assert.Equal(1, Regex.Matches(classes, "class \\(String\\) =").Count);
+                Assert.False(File.Exists(Path.Combine(project, "fqd_BldL.shp")));
+            }
+        }
+    }
+}

@@ -207,6 +207,38 @@ namespace GISdataDownloader.Tests
         }
 
         [Fact]
+        public void Cancel_StopsTheRunningDatasetAndTheBatchGoesOn()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var boxes = new MessageBoxWatcher())
+            using (var dialog = new ConfirmDialogue(form))
+            using (var clicker = new Timer { Interval = 50 })
+            {
+                // 全国最新写真(414枚)と道路中心線: 写真のダウンロード中にキャンセルを押す
+                MainWindowTests.Find<CheckBox>(form, "checkBox1").Checked = false;
+                form.updateExtent(N, E, S, W);
+                form.projectFolderPath = project;
+                clicker.Tick += (s, e) =>
+                {
+                    if (dialog.label_tile.Text.Contains("全国最新写真") && dialog.progressBar1.Value > 0)
+                    {
+                        clicker.Stop();
+                        ((Button)dialog.Controls["button_cancel"]).PerformClick();
+                    }
+                };
+                clicker.Start();
+                dialog.ShowDialog();
+
+                string log = File.ReadAllText(Path.Combine(project, "seamlessphoto.log"), Encoding.GetEncoding("shift_jis"));
+                Assert.EndsWith("結果＝オペレーションにより中止", log.TrimEnd());
+                Assert.Equal(90, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
+                // エラーの確認はなく、最後に「処理を終了しました」
+                Assert.Equal(new[] { "確認" }, boxes.Captions);
+            }
+        }
+
+        [Fact]
         public void Lines_AppendEveryTileIntoOneShapefile()
         {
             string project = NewProjectFolder();

@@ -86,6 +86,26 @@ namespace GISdataDownloader.Tests
         }
 
         [Fact]
+        public void Download_RefusesAnEmptyFolderAndFullWidthOrSpaces()
+        {
+            using (var form = OpenMainWindow())
+            using (var boxes = new MessageBoxWatcher())
+            {
+                form.updateExtent(N, E, S, W);
+                var button = Find<Button>(form, "button_GetDEM");
+                var folder = Find<TextBox>(form, "textBox_projectFolder");
+                button.PerformClick();
+                folder.Text = "/tmp/作業";
+                button.PerformClick();
+                folder.Text = "/tmp/gsi data";
+                button.PerformClick();
+
+                Assert.Equal(new[] { "エラー", "エラー", "エラー" }, boxes.Captions);
+                Assert.Equal("", form.projectFolderPath);
+            }
+        }
+
+        [Fact]
         public void DatasetChoice_KeepsDatasetOrderAndReportsNone()
         {
             using (var form = OpenMainWindow())

@@ -71,10 +71,15 @@ namespace GISdataDownloader.Tests
     /// <summary>
     /// ConfirmDialogue と同じ呼び方で GSItile.downloadTiles を実行し、GDAL で結果を読む
     /// </summary>
-    public class DownloadTests : IClassFixture<StandIns>
+    public class DownloadTests : IClassFixture<StandIns>, IDisposable
     {
         // 富士山付近: z15 で 4×3 枚, z16 で 30 枚
         const double N = 35.37, E = 138.75, S = 35.35, W = 138.72;
+
+        // メッセージボックスが出ても止まらないように記録して閉じる
+        readonly MessageBoxWatcher boxes = new MessageBoxWatcher();
+
+        public void Dispose() { boxes.Dispose(); }
 
         static string NewProjectFolder()
         {
@@ -138,6 +143,7 @@ namespace GISdataDownloader.Tests
 
                 string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
                 Assert.EndsWith("結果＝正常終了", log.TrimEnd());
+                Assert.Empty(boxes.Captions);
             }
         }
 
@@ -159,13 +165,10 @@ namespace GISdataDownloader.Tests
 
                 // 同じ名前のタイルが GSIData にあると変換でエラーになり、ログを閉じて終わる。もう一度実行できる
                 string log = Path.Combine(project, "dem5a.log");
-                using (var boxes = new MessageBoxWatcher())
-                {
-                    Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
-                    Assert.EndsWith("結果＝エラーにより中止", File.ReadAllText(log, Encoding.GetEncoding("shift_jis")).TrimEnd());
-                    Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
-                    Assert.Equal(new[] { "エラー", "エラー" }, boxes.Captions);
-                }
+                Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+                Assert.EndsWith("結果＝エラーにより中止", File.ReadAllText(log, Encoding.GetEncoding("shift_jis")).TrimEnd());
+                Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+                Assert.Equal(new[] { "エラー", "エラー" }, boxes.Captions);
             }
         }
 
@@ -175,7 +178,6 @@ namespace GISdataDownloader.Tests
             string project = NewProjectFolder();
             using (var form = MainWindowOnStandIn())
             using (var caller = new ConfirmDialogue(form))
-            using (var boxes = new MessageBoxWatcher())
             {
                 // 経度122度(日本の西端)をまたぐ範囲: z15 で西側の列は配信されない
                 Assert.True(form.CFG.GSItiles[0].downloadTiles(project, 24.55, 122.04, 24.535, 121.99, caller, true));
@@ -196,7 +198,6 @@ namespace GISdataDownloader.Tests
             string project = NewProjectFolder();
             using (var form = MainWindowOnStandIn())
             using (var caller = new ConfirmDialogue(form))
-            using (var boxes = new MessageBoxWatcher())
             {
                 // 日本の外(北緯10度)
                 Assert.False(form.CFG.GSItiles[0].downloadTiles(project, 10.01, 138.01, 10.0, 138.0, caller, true));
@@ -211,7 +212,6 @@ namespace GISdataDownloader.Tests
         {
             string project = NewProjectFolder();
             using (var form = MainWindowOnStandIn())
-            using (var boxes = new MessageBoxWatcher())
             using (var dialog = new ConfirmDialogue(form))
             using (var clicker = new Timer { Interval = 50 })
             {
@@ -248,6 +248,7 @@ namespace GISdataDownloader.Tests
                 Assert.True(form.CFG.GSItiles[5].downloadTiles(project, N, E, S, W, caller, true));
                 // 30 枚 × 3 本
                 Assert.Equal(90, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
+                Assert.Empty(boxes.Captions);
             }
         }
 
@@ -270,6 +271,7 @@ namespace GISdataDownloader.Tests
                 Assert.Contains("class (String) = WL", classes);
                 Assert.Equal(1, Regex.Matches(classes, "class \\(String\\) =").Count);
                 Assert.False(File.Exists(Path.Combine(project, "fqd_BldL.shp")));
+                Assert.Empty(boxes.Captions);
             }
         }
     }

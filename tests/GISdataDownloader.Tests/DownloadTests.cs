@@ -119,6 +119,16 @@ namespace GISdataDownloader.Tests
             return int.Parse(Regex.Match(info, @"Feature Count: (\d+)").Groups[1].Value);
         }
 
+        /// <summary>Web メルカトル(m)の GeoTIFF が範囲を含む</summary>
+        static void AssertCovers(string json, double north, double east, double south, double west)
+        {
+            double[] upperLeft = Numbers(json, "upperLeft"), lowerRight = Numbers(json, "lowerRight");
+            Func<double, double> mx = lon => lon * Math.PI / 180 * 6378137;
+            Func<double, double> my = lat => Math.Log(Math.Tan((90 + lat) * Math.PI / 360)) * 6378137;
+            Assert.True(upperLeft[0] <= mx(west) && lowerRight[0] >= mx(east));
+            Assert.True(upperLeft[1] >= my(north) && lowerRight[1] <= my(south));
+        }
+
         [Fact]
         public void Elevation_MergesIntoOneGeoTiffCoveringTheExtent()
         {
@@ -131,17 +141,32 @@ namespace GISdataDownloader.Tests
                 string tif = Path.Combine(project, "GSIData", "dem5a.tif");
                 string json = Run("gdalinfo", "-json \"" + tif + "\"");
                 Assert.Equal(new[] { 256.0 * 4, 256.0 * 3 }, Numbers(json, "size"));
-                // Web メルカトル(m)で範囲を含む
-                double[] upperLeft = Numbers(json, "upperLeft"), lowerRight = Numbers(json, "lowerRight");
-                Func<double, double> mx = lon => lon * Math.PI / 180 * 6378137;
-                Func<double, double> my = lat => Math.Log(Math.Tan((90 + lat) * Math.PI / 360)) * 6378137;
-                Assert.True(upperLeft[0] <= mx(W) && lowerRight[0] >= mx(E));
-                Assert.True(upperLeft[1] >= my(N) && lowerRight[1] <= my(S));
+                AssertCovers(json, N, E, S, W);
                 // 山頂(タイルサーバの高さ関数で約3800m)が正しい位置にある
                 double summit = double.Parse(Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 138.7274 35.3606"), CultureInfo.InvariantCulture);
                 Assert.InRange(summit, 3700, 3900);
 
                 string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
+                Assert.EndsWith("結果＝正常終了", log.TrimEnd());
+                Assert.Empty(boxes.Captions);
+            }
+        }
+
+        [Fact]
+        public void MapImage_RedrawsPngTilesIntoOneRgbGeoTiff()
+        {
+            string project = NewProjectFolder();
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                // 標準地図(PNG) z18 で 2×2 枚
+                Assert.True(form.CFG.GSItiles[4].downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+
+                string json = Run("gdalinfo", "-json \"" + Path.Combine(project, "GSIData", "std.tif") + "\"");
+                Assert.Equal(new[] { 256.0 * 2, 256.0 * 2 }, Numbers(json, "size"));
+                Assert.Equal(3, Regex.Matches(json, "\"band\":").Count);
+                AssertCovers(json, 35.3605, 138.7319, 35.3594, 138.7306);
+                string log = File.ReadAllText(Path.Combine(project, "std.log"), Encoding.GetEncoding("shift_jis"));
                 Assert.EndsWith("結果＝正常終了", log.TrimEnd());
                 Assert.Empty(boxes.Captions);
             }

@@ -135,7 +135,7 @@ namespace GISdataDownloader
         }
 
         /// <summary>
-        /// Returns true whatever happens, because any exception is swallowed.
+        /// Returns false when the file could not be written.
         /// </summary>
         public bool saveToFile()
         {
@@ -161,7 +161,7 @@ namespace GISdataDownloader
             catch (Exception)
             {
 
-
+                return false;
             }
 
 

@@ -70,8 +70,6 @@ namespace GISdataDownloader
         private void button_proceed_Click(object sender, EventArgs e)
         {
 
-            inprocess = true;
-
             if ((Program.isHankaku(textBox_projectFolder.Text) == false) || (textBox_projectFolder.Text.IndexOf(" ") >= 0))
             {
                 MessageBox.Show("フォルダ名に全角文字や半角スペースは含めないでください", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -85,13 +83,14 @@ namespace GISdataDownloader
                 result = MessageBox.Show("選択したプロジェクトフォルダがありません。作成しますか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.No)
                 {
-                    MessageBox.Show("処理をキャンセルしました", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                    MessageBox.Show("処理をキャンセルしました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 Directory.CreateDirectory(textBox_projectFolder.Text);
             }
 
 
+            inprocess = true;
             button_proceed.Enabled = false;
 
             abort = false;
@@ -156,9 +155,9 @@ namespace GISdataDownloader
                 else
                 {
 
-                    // A failure caused by Cancel leaves the Cancel button focused, so no error
-                    // prompt is shown in that case.
-                    if (this.ActiveControl.Text != "キャンセル")
+                    // A failure caused by Cancel leaves abort set, so no error prompt is shown in
+                    // that case.
+                    if (!abort)
                     {
                         DialogResult rs = MessageBox.Show("ダウンロード処理中にエラーが発生しました。続けて次のタイルの処理をしますか？", "エラー", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                         if (rs == DialogResult.No)
@@ -167,7 +166,7 @@ namespace GISdataDownloader
                             button_proceed.Enabled = true;
                             Application.DoEvents();
                             this.Close();
-                            break;
+                            return;
                         }
 
                     }

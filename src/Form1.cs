@@ -336,7 +336,7 @@ namespace GISdataDownloader
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 {
                     MessageBox.Show("処理をキャンセルしました", "確認",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 // Also creates any missing parent folders.
@@ -359,16 +359,16 @@ namespace GISdataDownloader
 
             try
             {
-                prevFiles = projectFolderPath + @"*_polylines.*";
-                File.Delete(prevFiles);
+                prevFiles = @"*_polylines.*";
+                foreach (string f in Directory.GetFiles(projectFolderPath, prevFiles)) File.Delete(f);
             }
             catch (Exception)
             { }
 
             try
             {
-                prevFiles = projectFolderPath + @"*_points.*";
-                File.Delete(prevFiles);
+                prevFiles = @"*_points.*";
+                foreach (string f in Directory.GetFiles(projectFolderPath, prevFiles)) File.Delete(f);
             }
             catch (Exception)
             { }
@@ -799,7 +799,7 @@ namespace GISdataDownloader
                 {
                     label_limitover.Text = "取得対象エリア(" + areasp.ToString() + "平方km)";
                     areaSizeLimitOver = false;
-                    button_GetDEM.Enabled = true;
+                    button_GetDEM.Enabled = selectedTileIndeies.Count > 0;
                 }
             }
             catch (Exception) { }

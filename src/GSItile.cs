@@ -219,7 +219,7 @@ namespace GISdataDownloader
                     // 4.5.2, whose default does not include it.
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                     // A new WebClient is created for each column and disposed after that column's
-                    // rows. An early return on abort skips that disposal.
+                    // rows, or on abort.
                     System.Net.WebClient wc = new System.Net.WebClient();                     
                     if (!Directory.Exists(tempFolder1 + "\\" + z + "\\" + xstr))
                     {
@@ -246,8 +246,7 @@ namespace GISdataDownloader
                         if (File.Exists(filename))
                         {
                             // An existing tile is re-fetched only when overwrite is true.
-                            // Otherwise it is neither counted nor added to filesDownloaded, so it
-                            // takes no part in the conversion.
+                            // Otherwise the cached tile is counted and converted as it is.
                             if (overwrite)
                             {
                                 try
@@ -274,6 +273,11 @@ namespace GISdataDownloader
                                     
                                     filesDownloaded.Add(filename);
                                 }
+                            }
+                            else
+                            {
+                                filesDownloaded.Add(filename);
+                                files_downloaded++;
                             }
                         }
                         else
@@ -318,6 +322,7 @@ namespace GISdataDownloader
                             sw.WriteLine("結果＝オペレーションにより中止");
                             sw.Close();
                             gdalsw.Close();
+                            wc.Dispose();
                             return false;
                         }
                     }
@@ -348,6 +353,7 @@ namespace GISdataDownloader
                 sw.Close();
                 gdalsw.Close();
                 result = false;
+                return result;
             }
 
             // ダウンロードしたファイルが一つもなかった場合は抜ける。
@@ -539,6 +545,7 @@ namespace GISdataDownloader
                                     sw.Close();
                                     gdalsw.Close();
                                     result = false;
+                                    return result;
                                 }
 
                             }else if (this.Kind == GSI_TILE_TYPE.DEM) // TXT
@@ -626,6 +633,7 @@ namespace GISdataDownloader
                                     sw.Close();
                                     gdalsw.Close();
                                     result = false;
+                                    return result;
                                 }
                             }
                                 i2++;
@@ -658,7 +666,7 @@ namespace GISdataDownloader
                                 sr2.WriteLine(caller.form1.CFG.OSGEO4W_BAT_PATH);
 
                                 // 移動→処理の２命令が必要。
-                                string cd1 = Path.GetPathRoot(geotifFolder) + ":";
+                                string cd1 = Path.GetPathRoot(geotifFolder).TrimEnd('\\');
                                 sr2.WriteLine(cd1);
                                 System.Threading.Thread.Sleep(50);
                                 sr2.WriteLine(@"cd " + QuotePath(geotifFolder));
@@ -719,7 +727,10 @@ namespace GISdataDownloader
                                 System.Windows.Forms.MessageBox.Show("gdal_retile2でエラーが発生しました。", "エラー",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 sw.WriteLine("結果＝gdal_retile2エラーにより中止");
+                                sw.Close();
+                                gdalsw.Close();
                                 result = false;
+                                return result;
                             }
                         }
                         else
@@ -732,9 +743,9 @@ namespace GISdataDownloader
                             for (int i = 0; i < ff.Length; i++)
                             {
                                 string file = ff[i];
-                                // File.Copy does not overwrite, so a same-named file already in
-                                // GSIData makes it throw and ends the run in the outer catch.
-                                System.IO.File.Copy(file, projectPath + @"\GSIData\" + Path.GetFileName(file));
+                                // A same-named file already in GSIData, from an earlier run, is
+                                // overwritten.
+                                System.IO.File.Copy(file, projectPath + @"\GSIData\" + Path.GetFileName(file), true);
                             }
 
                         }
@@ -806,20 +817,27 @@ namespace GISdataDownloader
                             if (System.Windows.Forms.MessageBox.Show("既に " + id +geomType1 + ".shp のデータが存在します。削除しますか？", "警告",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             {
+                                sw.Close();
+                                gdalsw.Close();
                                 return false;
                             }
                             try
                             {
-                                // SHPFileDelete removes every .shp, .shx, .dbf, .cpg and .prj
-                                // directly in the project folder. That includes other layers and
-                                // fqd_ class outputs, not just this id. It catches its own
-                                // exceptions and signals failure only by returning false.
-                                SHPFileDelete(projectPath);
+                                // SHPFileDelete removes this id's .shp, .shx, .dbf, .cpg and .prj
+                                // directly in the project folder, fqd_ class outputs included. It
+                                // catches its own exceptions and signals failure only by returning
+                                // false, which is turned into the exception caught below.
+                                if (!SHPFileDelete(projectPath, id + "_*"))
+                                {
+                                    throw new IOException();
+                                }
                             }
                             catch (Exception e)
                             {
                                 System.Windows.Forms.MessageBox.Show("既存データが削除できませんでした", "エラー",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                sw.Close();
+                                gdalsw.Close();
                                 return false;
                             }
                         }
@@ -1042,32 +1060,33 @@ namespace GISdataDownloader
 
 
         /// <summary>
-        /// Deletes shapefile component files directly in SHPFolder, without subfolders. It returns
+        /// Deletes the shapefile component files named name (a pattern such as fqd_*) directly in
+        /// SHPFolder, without subfolders. It returns
         /// false on the first exception, which can leave some extensions already deleted and others
         /// still present.
         /// </summary>
-        public bool SHPFileDelete( string SHPFolder)
+        public bool SHPFileDelete( string SHPFolder, string name)
         {
             try
             {
-                foreach (var path in Directory.EnumerateFiles(SHPFolder, "*.shp"))
+                foreach (var path in Directory.EnumerateFiles(SHPFolder, name + ".shp"))
                 {
                     File.Delete(path);
                 }
 
-                foreach (var path in Directory.EnumerateFiles(SHPFolder, "*.shx"))
+                foreach (var path in Directory.EnumerateFiles(SHPFolder, name + ".shx"))
                 {
                     File.Delete(path);
                 }
-                foreach (var path in Directory.EnumerateFiles(SHPFolder, "*.dbf"))
+                foreach (var path in Directory.EnumerateFiles(SHPFolder, name + ".dbf"))
                 {
                     File.Delete(path);
                 }
-                foreach (var path in Directory.EnumerateFiles(SHPFolder, "*.cpg"))
+                foreach (var path in Directory.EnumerateFiles(SHPFolder, name + ".cpg"))
                 {
                     File.Delete(path);
                 }
-                foreach (var path in Directory.EnumerateFiles(SHPFolder, "*.prj"))
+                foreach (var path in Directory.EnumerateFiles(SHPFolder, name + ".prj"))
                 {
                     File.Delete(path);
                 }

@@ -45,11 +45,12 @@ namespace GISdataDownloader.Tests
     }
 
     /// <summary>
-    /// 表示されたメッセージボックスの見出しを記録して閉じる
+    /// 表示されたメッセージボックスの見出しを記録し、Answer で答えて閉じる
     /// </summary>
     sealed class MessageBoxWatcher : IDisposable
     {
         public readonly System.Collections.Generic.List<string> Captions = new System.Collections.Generic.List<string>();
+        public DialogResult Answer = DialogResult.Yes;
         readonly Timer timer = new Timer { Interval = 200 };
 
         public MessageBoxWatcher()
@@ -59,7 +60,7 @@ namespace GISdataDownloader.Tests
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Captions.Add(box.Text);
-                    box.Close();
+                    box.DialogResult = Answer;
                 }
             };
             timer.Start();
@@ -188,12 +189,14 @@ namespace GISdataDownloader.Tests
                 Assert.Contains("dem5a_29010_12938.tif", tifs);
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(project, "temp", "dem5a")));
 
-                // 同じ名前のタイルが GSIData にあると変換でエラーになり、ログを閉じて終わる。もう一度実行できる
-                string log = Path.Combine(project, "dem5a.log");
-                Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
-                Assert.EndsWith("結果＝エラーにより中止", File.ReadAllText(log, Encoding.GetEncoding("shift_jis")).TrimEnd());
-                Assert.False(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
-                Assert.Equal(new[] { "エラー", "エラー" }, boxes.Captions);
+                // もう一度実行すると GSIData のタイルを上書きする。ダウンロードしたタイルは残す
+                form.CFG.NO_DELETE_DOWNLOADED_TILES = true;
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+                // 上書きしない実行では、残したタイルを数えて変換する
+                Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, false));
+                Assert.Equal(12, Directory.GetFiles(Path.Combine(project, "GSIData")).Length);
+                Assert.EndsWith("結果＝正常終了", File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis")).TrimEnd());
+                Assert.Empty(boxes.Captions);
             }
         }
 
@@ -218,17 +221,41 @@ namespace GISdataDownloader.Tests
         }
 
         [Fact]
-        public void NothingDelivered_StopsWithAnErrorAndCanRunAgain()
+        public void Errors_StopWithAnErrorAndTheDatasetCanRunAgain()
         {
             string project = NewProjectFolder();
             using (var form = MainWindowOnStandIn())
             using (var caller = new ConfirmDialogue(form))
             {
+                Func<string, string> log = id => File.ReadAllText(Path.Combine(project, id + ".log"), Encoding.GetEncoding("shift_jis")).TrimEnd();
                 // 日本の外(北緯10度)
                 Assert.False(form.CFG.GSItiles[0].downloadTiles(project, 10.01, 138.01, 10.0, 138.0, caller, true));
                 Assert.Equal(new[] { "エラー" }, boxes.Captions);
-                Assert.EndsWith("結果＝ダウンロード対象無しにより中止", File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis")).TrimEnd());
+                Assert.EndsWith("結果＝ダウンロード対象無しにより中止", log("dem5a"));
+
+                // 配信されないタイルの代わりにする emptydem.txt が実行ファイルの横にない
+                string emptydem = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "emptydem.txt");
+                File.Move(emptydem, emptydem + ".moved");
+                try
+                {
+                    Assert.False(form.CFG.GSItiles[0].downloadTiles(project, 24.55, 122.04, 24.535, 121.99, caller, true));
+                }
+                finally
+                {
+                    File.Move(emptydem + ".moved", emptydem);
+                }
+                Assert.EndsWith("結果＝エラーにより中止", log("dem5a"));
                 Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
+
+                // 画像として読めないタイル(標高テキスト)は変換でエラーになる
+                var std = form.CFG.GSItiles[4];
+                string uri = std.URI;
+                std.URI = uri.Replace("std/{z}/{x}/{y}.png", "dem5a/{z}/{x}/{y}.txt");
+                Assert.False(std.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+                Assert.EndsWith("結果＝エラーにより中止", log("std"));
+                std.URI = uri;
+                Assert.True(std.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+                Assert.Equal(new[] { "エラー", "エラー", "エラー" }, boxes.Captions);
             }
         }
 
@@ -274,6 +301,54 @@ namespace GISdataDownloader.Tests
                 // 30 枚 × 3 本
                 Assert.Equal(90, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
                 Assert.Empty(boxes.Captions);
+            }
+        }
+
+        [Fact]
+        public void Lines_ReplacingTheOutputKeepsOtherLayers_AndDecliningCanRunAgain()
+        {
+            string project = NewProjectFolder();
+            File.WriteAllText(Path.Combine(project, "roads_polygons.shp"), "");
+            File.WriteAllText(Path.Combine(project, "roads_polygons.dbf"), "");
+            using (var form = MainWindowOnStandIn())
+            using (var caller = new ConfirmDialogue(form))
+            {
+                var lines = form.CFG.GSItiles[5];
+                Assert.True(lines.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+                // 置き換えを断ると中止し、もう一度実行できる
+                boxes.Answer = DialogResult.No;
+                Assert.False(lines.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+                boxes.Answer = DialogResult.Yes;
+                Assert.True(lines.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
+
+                Assert.Equal(3, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
+                Assert.True(File.Exists(Path.Combine(project, "roads_polygons.shp")));
+                Assert.True(File.Exists(Path.Combine(project, "roads_polygons.dbf")));
+                Assert.Equal(new[] { "警告", "警告" }, boxes.Captions);
+            }
+        }
+
+        [Fact]
+        public void DownloadButton_RemovesEarlierLineAndPointOutputsFirst()
+        {
+            string project = NewProjectFolder();
+            foreach (string name in new[] { "old_polylines.shp", "old_points.dbf", "experimental_rdcl_polylines.shp", "keep.shp" })
+                File.WriteAllText(Path.Combine(project, name), "");
+            using (var form = MainWindowOnStandIn())
+            {
+                // 道路中心線だけを選ぶ
+                MainWindowTests.Find<CheckBox>(form, "checkBox1").Checked = false;
+                MainWindowTests.Find<CheckBox>(form, "checkBox3").Checked = false;
+                form.updateExtent(35.3605, 138.7319, 35.3594, 138.7306);
+                MainWindowTests.Find<TextBox>(form, "textBox_projectFolder").Text = project;
+                MainWindowTests.Find<Button>(form, "button_GetDEM").PerformClick();
+
+                Assert.False(File.Exists(Path.Combine(project, "old_polylines.shp")));
+                Assert.False(File.Exists(Path.Combine(project, "old_points.dbf")));
+                Assert.True(File.Exists(Path.Combine(project, "keep.shp")));
+                // 置き換えの確認はなく、作り直した道路中心線と「処理を終了しました」
+                Assert.Equal(3, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
+                Assert.Equal(new[] { "確認" }, boxes.Captions);
             }
         }
 

@@ -1061,9 +1061,8 @@ namespace GISdataDownloader
 
         /// <summary>
         /// Deletes the shapefile component files named name (a pattern such as fqd_*) directly in
-        /// SHPFolder, without subfolders. It returns
-        /// false on the first exception, which can leave some extensions already deleted and others
-        /// still present.
+        /// SHPFolder, without subfolders. It returns false on the first exception, which can leave
+        /// some extensions already deleted and others still present.
         /// </summary>
         public bool SHPFileDelete( string SHPFolder, string name)
         {

@@ -169,8 +169,8 @@ namespace GISdataDownloader
             StreamWriter gdalsw = new StreamWriter(gdallogfilepath, true, System.Text.Encoding.GetEncoding("shift_jis"));
 
             // マージ時に使う縦横のタイル数
-            int mergedH = 1;
-            int mergedW = 1;
+            int mergedColumns = 1;
+            int mergedRows = 1;
             long all_num = 0;
             long files_downloaded = 0;
 
@@ -197,11 +197,8 @@ namespace GISdataDownloader
                 // * 4 / (2π) = 2.
                 int north_lot = (int)Math.Floor( (-Math.Log( Math.Tan((45+north/2.0) * Math.PI / 180.0)) + Math.PI) * Math.Pow(2.0, (double)zoomlevel-0.0) / (2*Math.PI));
                 int south_lot = (int)Math.Floor(( -Math.Log(Math.Tan((45 + south / 2.0) * Math.PI / 180.0)) + Math.PI)* Math.Pow(2.0, (double)zoomlevel - 0.0) / (2 * Math.PI));
-                // mergedH counts columns (x) and mergedW counts rows (y). The retile size
-                // multiplies tile_w by mergedH and tile_h by mergedW, so any rename has to keep
-                // that pairing.
-                mergedH = Math.Abs(east_lot - west_lot) + 1;
-                mergedW = Math.Abs(north_lot- south_lot) + 1;
+                mergedColumns = Math.Abs(east_lot - west_lot) + 1;
+                mergedRows = Math.Abs(north_lot- south_lot) + 1;
                 // Example: columns 100..102 and rows 50..51 give 3 * 2 = 6 tiles. This assumes
                 // west <= east and north >= south; otherwise a factor becomes zero or negative.
                 all_num = (east_lot - west_lot + 1) * (south_lot - north_lot + 1);
@@ -446,21 +443,17 @@ namespace GISdataDownloader
                                     continue;
                                 }
                                 // The tile path ends in z\x\y.ext, so segment Length-3 is the zoom
-                                // folder, Length-2 the column folder and the file name the row. As
-                                // a result tile_x holds the zoom, tile_y the column and tile_z the
-                                // row, and TileBounds below receives them as column, row, zoom.
-                                // The DEM and vector branches parse the same way, so all three
-                                // must change together.
-                                int tile_x = int.Parse(tilenames[tilenames.Length - 3]);
-                                int tile_y = int.Parse(tilenames[tilenames.Length - 2]);
+                                // folder, Length-2 the column folder and the file name the row.
+                                int tile_z = int.Parse(tilenames[tilenames.Length - 3]);
+                                int tile_x = int.Parse(tilenames[tilenames.Length - 2]);
                                 string[] tilename = tilenames[tilenames.Length - 1].Split('.');
-                                int tile_z = int.Parse(tilename[0]);
+                                int tile_y = int.Parse(tilename[0]);
 
                                 // タイルの範囲を求める
                                 double b_west, b_east, b_north, b_south;
-                                tile_convert2.TileBounds(tile_y, tile_z, tile_x, out b_west, out b_south, out b_east, out b_north);
+                                tile_convert2.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
 
-                                string layerName = id+"_" + tile_y.ToString() + "_" + tile_z.ToString();
+                                string layerName = id+"_" + tile_x.ToString() + "_" + tile_y.ToString();
 
 
                                 // ここからgdal_translate用のファイルを作る
@@ -562,16 +555,16 @@ namespace GISdataDownloader
                                 {
                                     continue;
                                 }
-                                int tile_x = int.Parse(tilenames[tilenames.Length - 3]);
-                                int tile_y = int.Parse(tilenames[tilenames.Length - 2]);
+                                int tile_z = int.Parse(tilenames[tilenames.Length - 3]);
+                                int tile_x = int.Parse(tilenames[tilenames.Length - 2]);
                                 string[] tilename = tilenames[tilenames.Length - 1].Split('.');
-                                int tile_z = int.Parse(tilename[0]);
+                                int tile_y = int.Parse(tilename[0]);
 
                                 // タイルの範囲を求める
                                 double b_west, b_east, b_north, b_south;
-                                tile_convert2.TileBounds(tile_y, tile_z, tile_x, out b_west, out b_south, out b_east, out b_north);
+                                tile_convert2.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
 
-                                string layerName = id + "_" + tile_y.ToString() + "_" + tile_z.ToString();
+                                string layerName = id + "_" + tile_x.ToString() + "_" + tile_y.ToString();
 
                                 StreamReader txt=new StreamReader(gf, System.Text.Encoding.GetEncoding("shift_jis"));
                                 StreamWriter grd = new StreamWriter(geotifWorkFolder + "\\" + layerName + @".grd", false, System.Text.Encoding.GetEncoding("shift_jis"));
@@ -689,7 +682,7 @@ namespace GISdataDownloader
                                 // example, 3 columns and 2 rows of 256-pixel tiles give -ps 768
                                 // 512. For IMAGE, tile_w and tile_h come from the last image read;
                                 // for DEM they are 256.
-                                string cmd1 = @"gdal_retile2 -targetDir " + QuotePath(geotifMergedFolder) + @" -ps  " + (tile_w * mergedH).ToString() + @" " + (tile_h * mergedW).ToString()  + @" -optfile " + QuotePath(listFile);
+                                string cmd1 = @"gdal_retile2 -targetDir " + QuotePath(geotifMergedFolder) + @" -ps  " + (tile_w * mergedColumns).ToString() + @" " + (tile_h * mergedRows).ToString()  + @" -optfile " + QuotePath(listFile);
                                 System.Threading.Thread.Sleep(50);
                                 sr2.WriteLine(cmd1);
 
@@ -860,12 +853,12 @@ namespace GISdataDownloader
                                     {
                                         continue;
                                     }
-                                    int tile_x = int.Parse(tilenames[tilenames.Length - 3]);
-                                    int tile_y = int.Parse(tilenames[tilenames.Length - 2]);
+                                    int tile_z = int.Parse(tilenames[tilenames.Length - 3]);
+                                    int tile_x = int.Parse(tilenames[tilenames.Length - 2]);
                                     string[] tilename = tilenames[tilenames.Length - 1].Split('.');
-                                    int tile_z = int.Parse(tilename[0]);
+                                    int tile_y = int.Parse(tilename[0]);
 
-                                    string layerName = id + "_" + tile_y.ToString() + "_" + tile_z.ToString() ;
+                                    string layerName = id + "_" + tile_x.ToString() + "_" + tile_y.ToString() ;
 
                                     // ogr2ogrでGeoPackageに追記する
                                     Process proc = new System.Diagnostics.Process();

@@ -175,28 +175,28 @@ namespace GISdataDownloader
             long files_downloaded = 0;
 
 
-            List<string> filesDownloaded = new List<string>();
+            List<string> tileFiles = new List<string>();
             try
             {
-                string tempFolder1 = projectPath + @"\temp\" + this.id;
+                string tileFolder = projectPath + @"\temp\" + this.id;
                 string z = DefaultZoomLevel.ToString();
-                if (!Directory.Exists(tempFolder1 + "\\" + z))
+                if (!Directory.Exists(tileFolder + "\\" + z))
                 {
-                    Directory.CreateDirectory(tempFolder1 + "\\" + z);
+                    Directory.CreateDirectory(tileFolder + "\\" + z);
                 }
                 long progress = 0;
 
                 // 主となるズームレベル
-                double zoomlevel = (double)DefaultZoomLevel;
+                double zoomlevel = DefaultZoomLevel;
 
                 // 主となるズームレベルのタイル一式を取る
-                int west_lot = (int)Math.Floor((west / 180.0 + 1.0) * Math.Pow(2.0, (double)zoomlevel-(double)0.0) / 2.0);
-                int east_lot = (int)Math.Floor((east / 180.0 + 1.0) * Math.Pow(2.0, (double)zoomlevel-0.0) / 2.0);
+                int west_lot = (int)Math.Floor((west / 180.0 + 1.0) * Math.Pow(2.0, zoomlevel) / 2.0);
+                int east_lot = (int)Math.Floor((east / 180.0 + 1.0) * Math.Pow(2.0, zoomlevel) / 2.0);
                 // This is the Web Mercator row index, and it grows southward, so north_lot <=
                 // south_lot whenever north >= south. At zoom 2, latitude 0 gives (-ln tan 45° + π)
                 // * 4 / (2π) = 2.
-                int north_lot = (int)Math.Floor( (-Math.Log( Math.Tan((45+north/2.0) * Math.PI / 180.0)) + Math.PI) * Math.Pow(2.0, (double)zoomlevel-0.0) / (2*Math.PI));
-                int south_lot = (int)Math.Floor(( -Math.Log(Math.Tan((45 + south / 2.0) * Math.PI / 180.0)) + Math.PI)* Math.Pow(2.0, (double)zoomlevel - 0.0) / (2 * Math.PI));
+                int north_lot = (int)Math.Floor( (-Math.Log( Math.Tan((45+north/2.0) * Math.PI / 180.0)) + Math.PI) * Math.Pow(2.0, zoomlevel) / (2*Math.PI));
+                int south_lot = (int)Math.Floor(( -Math.Log(Math.Tan((45 + south / 2.0) * Math.PI / 180.0)) + Math.PI)* Math.Pow(2.0, zoomlevel) / (2 * Math.PI));
                 mergedColumns = Math.Abs(east_lot - west_lot) + 1;
                 mergedRows = Math.Abs(north_lot- south_lot) + 1;
                 // Example: columns 100..102 and rows 50..51 give 3 * 2 = 6 tiles. This assumes
@@ -218,9 +218,9 @@ namespace GISdataDownloader
                     // A new WebClient is created for each column and disposed after that column's
                     // rows, or on abort.
                     System.Net.WebClient wc = new System.Net.WebClient();                     
-                    if (!Directory.Exists(tempFolder1 + "\\" + z + "\\" + xstr))
+                    if (!Directory.Exists(tileFolder + "\\" + z + "\\" + xstr))
                     {
-                        Directory.CreateDirectory(tempFolder1 + "\\" + z + "\\" + xstr);
+                        Directory.CreateDirectory(tileFolder + "\\" + z + "\\" + xstr);
                     }
 
                     for (int y = north_lot; y <= south_lot; y++)
@@ -231,15 +231,15 @@ namespace GISdataDownloader
                         // {y} 利用するYタイル番号
 
                         // URIのプレースホルダを実際の値に書き換える
-                        string oneget = URI.Replace("{Z}", "{z}").Replace("{X}", "{x}").Replace("{Y}", "{y}")
+                        string tileUrl = URI.Replace("{Z}", "{z}").Replace("{X}", "{x}").Replace("{Y}", "{y}")
                             .Replace("{z}",DefaultZoomLevel.ToString()).Replace("{x}",x.ToString()).Replace("{y}",y.ToString());
                         // The saved tile keeps the URL's extension. The IMAGE branch checks for
                         // ".png", and the placeholder copies keep whatever extension the URL had.
-                        string ytile = oneget.Substring(oneget.LastIndexOf("."));
+                        string extension = tileUrl.Substring(tileUrl.LastIndexOf("."));
 
                         // Tiles are cached as temp\id\z\x\y.ext. The conversion loops recover the
                         // tile numbers by splitting this path on backslashes.
-                        string filename = tempFolder1 + "\\" + z + "\\" + xstr + "\\" + y.ToString() + ytile;
+                        string filename = tileFolder + "\\" + z + "\\" + xstr + "\\" + y.ToString() + extension;
                         if (File.Exists(filename))
                         {
                             // An existing tile is re-fetched only when overwrite is true.
@@ -248,8 +248,8 @@ namespace GISdataDownloader
                             {
                                 try
                                 {
-                                    wc.DownloadFile(oneget, filename);
-                                    filesDownloaded.Add(filename);
+                                    wc.DownloadFile(tileUrl, filename);
+                                    tileFiles.Add(filename);
                                     files_downloaded++;
                                 }
                                 catch (Exception ex)
@@ -258,7 +258,7 @@ namespace GISdataDownloader
                                     // 無地のタイルイメージを作る。
                                     if (this.Kind == GSI_TILE_TYPE.IMAGE)
                                     {
-                                        // The blank placeholder is added to filesDownloaded but
+                                        // The blank placeholder is added to tileFiles but
                                         // not to files_downloaded. It is converted like a real
                                         // tile but does not count toward the completeness check.
                                         System.IO.File.Copy(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\emptytile.png", filename);
@@ -268,12 +268,12 @@ namespace GISdataDownloader
                                         System.IO.File.Copy(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\emptydem.txt", filename);
                                     }
                                     
-                                    filesDownloaded.Add(filename);
+                                    tileFiles.Add(filename);
                                 }
                             }
                             else
                             {
-                                filesDownloaded.Add(filename);
+                                tileFiles.Add(filename);
                                 files_downloaded++;
                             }
                         }
@@ -282,8 +282,8 @@ namespace GISdataDownloader
 
                             try
                             {
-                                wc.DownloadFile(oneget, filename);
-                                filesDownloaded.Add(filename);
+                                wc.DownloadFile(tileUrl, filename);
+                                tileFiles.Add(filename);
                                 files_downloaded++;
                             }
                             catch (Exception ex)
@@ -299,7 +299,7 @@ namespace GISdataDownloader
                                     System.IO.File.Copy(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\emptydem.txt", filename);
                                 }
 
-                                filesDownloaded.Add(filename);
+                                tileFiles.Add(filename);
                             }
                            }
 
@@ -413,15 +413,15 @@ namespace GISdataDownloader
                     case GSI_TILE_TYPE.IMAGE:
                     case GSI_TILE_TYPE.DEM:
 
-                        ProjectionUtil tile_convert2 = new ProjectionUtil(256);
+                        ProjectionUtil projection = new ProjectionUtil(256);
 
                         int im_w = 0;
                         int im_h = 0;
-                        List<string> repushTif = new List<string>();
+                        List<string> convertedTifs = new List<string>();
 
                         // GSIから獲得したタイル群に対し、座標を割り振る作業
                         int i2 = 0;
-                        foreach (string gf in filesDownloaded)
+                        foreach (string gf in tileFiles)
                         {
                             if(this.Kind==GSI_TILE_TYPE.IMAGE) // PNG
                             {
@@ -451,7 +451,7 @@ namespace GISdataDownloader
 
                                 // タイルの範囲を求める
                                 double b_west, b_east, b_north, b_south;
-                                tile_convert2.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
+                                projection.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
 
                                 string layerName = id+"_" + tile_x.ToString() + "_" + tile_y.ToString();
 
@@ -484,10 +484,10 @@ namespace GISdataDownloader
                                 // size (negative because rows run downward), then the upper-left x
                                 // and y. For a tile 1222.99 units wide and 256 pixels across, the
                                 // first line is 4.777.
-                                tfw.WriteLine(((b_east - b_west) / (double)im_w).ToString());
+                                tfw.WriteLine(((b_east - b_west) / im_w).ToString());
                                 tfw.WriteLine("0");
                                 tfw.WriteLine("0");
-                                tfw.WriteLine((-1.0 * (b_north - b_south) / (double)im_h).ToString());
+                                tfw.WriteLine((-1.0 * (b_north - b_south) / im_h).ToString());
                                 tfw.WriteLine(b_west.ToString());
                                 // The upper-left y is written as the negated b_south, and the DEM
                                 // header writes yllcorner as the negated b_north. Both rely on the
@@ -519,7 +519,7 @@ namespace GISdataDownloader
                                     sr.WriteLine("exit");
                                 }
                                 sr.Close();
-                                repushTif.Add(geotifFolder + "\\" + layerName + @".tif");
+                                convertedTifs.Add(geotifFolder + "\\" + layerName + @".tif");
 
                                 // Standard output is read to the end before WaitForExit. Waiting
                                 // first could block once the pipe buffer fills.
@@ -562,7 +562,7 @@ namespace GISdataDownloader
 
                                 // タイルの範囲を求める
                                 double b_west, b_east, b_north, b_south;
-                                tile_convert2.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
+                                projection.TileBounds(tile_x, tile_y, tile_z, out b_west, out b_south, out b_east, out b_north);
 
                                 string layerName = id + "_" + tile_x.ToString() + "_" + tile_y.ToString();
 
@@ -574,7 +574,7 @@ namespace GISdataDownloader
                                 grd.WriteLine("nrows 256");
                                 grd.WriteLine("xllcorner " + b_west.ToString());
                                 grd.WriteLine("yllcorner " + (-1d*b_north).ToString());
-                                grd.WriteLine("cellsize "+((b_east-b_west)/(double)im_w).ToString());
+                                grd.WriteLine("cellsize "+((b_east-b_west)/im_w).ToString());
                                 grd.WriteLine("NODATA_value -9999");
 
                                 while(txt.Peek() > -1)
@@ -611,10 +611,8 @@ namespace GISdataDownloader
                                 }
                                 sr.Close();
 
-                                repushTif.Add(geotifFolder + "\\" + layerName + @".tif");
-                                string result2 = proc.StandardOutput.ReadToEnd();
-
-                                gdalsw.WriteLine(result2);
+                                convertedTifs.Add(geotifFolder + "\\" + layerName + @".tif");
+                                gdalsw.WriteLine(proc.StandardOutput.ReadToEnd());
                                 proc.WaitForExit();
                                 proc.Close();
                                 proc.Dispose();
@@ -631,7 +629,7 @@ namespace GISdataDownloader
                             }
                                 i2++;
                                 // Progress is divided by all_num, but this loop counts only the
-                                // entries in filesDownloaded, so the bar can stop below 90 before
+                                // entries in tileFiles, so the bar can stop below 90 before
                                 // it jumps to 100.
                                 caller.progressBar1.Value = (int)(50 + i2 * 40 / all_num);
                                 System.Windows.Forms.Application.DoEvents();
@@ -659,8 +657,8 @@ namespace GISdataDownloader
                                 sr2.WriteLine(caller.form1.CFG.OSGEO4W_BAT_PATH);
 
                                 // 移動→処理の２命令が必要。
-                                string cd1 = Path.GetPathRoot(geotifFolder).TrimEnd('\\');
-                                sr2.WriteLine(cd1);
+                                string driveChange = Path.GetPathRoot(geotifFolder).TrimEnd('\\');
+                                sr2.WriteLine(driveChange);
                                 System.Threading.Thread.Sleep(50);
                                 sr2.WriteLine(@"cd " + QuotePath(geotifFolder));
 
@@ -669,12 +667,12 @@ namespace GISdataDownloader
                                 // The list file is written and closed before the retile command is
                                 // sent to the shell, because the tool reads it through -optfile.
                                 string listFile = geotifFolder + "\\geotiflist";
-                                StreamWriter gsl = new StreamWriter(listFile, false, System.Text.Encoding.GetEncoding("shift_jis"));
-                                foreach (string file in repushTif)
+                                StreamWriter listWriter = new StreamWriter(listFile, false, System.Text.Encoding.GetEncoding("shift_jis"));
+                                foreach (string file in convertedTifs)
                                 {
-                                    gsl.WriteLine(file);
+                                    listWriter.WriteLine(file);
                                 }
-                                gsl.Close();
+                                listWriter.Close();
 
                                 caller.label_status.Text = "統合しています";
                                 System.Windows.Forms.Application.DoEvents();
@@ -682,18 +680,16 @@ namespace GISdataDownloader
                                 // example, 3 columns and 2 rows of 256-pixel tiles give -ps 768
                                 // 512. For IMAGE, tile_w and tile_h come from the last image read;
                                 // for DEM they are 256.
-                                string cmd1 = @"gdal_retile2 -targetDir " + QuotePath(geotifMergedFolder) + @" -ps  " + (tile_w * mergedColumns).ToString() + @" " + (tile_h * mergedRows).ToString()  + @" -optfile " + QuotePath(listFile);
+                                string retileCommand = @"gdal_retile2 -targetDir " + QuotePath(geotifMergedFolder) + @" -ps  " + (tile_w * mergedColumns).ToString() + @" " + (tile_h * mergedRows).ToString()  + @" -optfile " + QuotePath(listFile);
                                 System.Threading.Thread.Sleep(50);
-                                sr2.WriteLine(cmd1);
+                                sr2.WriteLine(retileCommand);
 
                                 System.Threading.Thread.Sleep(50);
                                 sr2.WriteLine("exit");
                             }
                             sr2.Close();
 
-                            string result2 = proc.StandardOutput.ReadToEnd();
-
-                            gdalsw.WriteLine(result2);
+                            gdalsw.WriteLine(proc.StandardOutput.ReadToEnd());
 
                             proc.Close();
                             proc.Dispose();
@@ -703,10 +699,10 @@ namespace GISdataDownloader
                             {
                                 Directory.CreateDirectory(projectPath + @"\GSIData");
                             }
-                            string[] ff = Directory.GetFiles(geotifMergedFolder);
-                            for (int i = 0; i < ff.Length; i++)
+                            string[] files = Directory.GetFiles(geotifMergedFolder);
+                            for (int i = 0; i < files.Length; i++)
                             {
-                                string file = ff[i];
+                                string file = files[i];
                                 // Only the first file in geotiff1 is copied, named after id.
                                 // Because the retile size spans the whole area, one file is
                                 // expected. File.Copy does not overwrite, which is why the old
@@ -732,10 +728,10 @@ namespace GISdataDownloader
                             {
                                 Directory.CreateDirectory(projectPath + @"\GSIData");
                             }
-                            string[] ff = Directory.GetFiles(geotifFolder);
-                            for (int i = 0; i < ff.Length; i++)
+                            string[] files = Directory.GetFiles(geotifFolder);
+                            for (int i = 0; i < files.Length; i++)
                             {
-                                string file = ff[i];
+                                string file = files[i];
                                 // A same-named file already in GSIData, from an earlier run, is
                                 // overwritten.
                                 System.IO.File.Copy(file, projectPath + @"\GSIData\" + Path.GetFileName(file), true);
@@ -744,7 +740,7 @@ namespace GISdataDownloader
                         }
                         
                         
-                        caller.progressBar1.Value = (int)(100);
+                        caller.progressBar1.Value = 100;
                         System.Windows.Forms.Application.DoEvents();
                         caller.label_status.Text = "";
                         System.Windows.Forms.Application.DoEvents();
@@ -758,21 +754,21 @@ namespace GISdataDownloader
                                 // the work files and both GeoTIFF folders. The temp\id folder
                                 // itself stays.
                                 geotifWorkFolder = projectPath + @"\temp\" + id;
-                                System.IO.DirectoryInfo dir1 = new System.IO.DirectoryInfo(geotifWorkFolder);
-                                foreach (System.IO.FileInfo file in dir1.GetFiles())
+                                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(geotifWorkFolder);
+                                foreach (System.IO.FileInfo file in dir.GetFiles())
                                 {
                                     file.Delete();
                                 }
-                                foreach (System.IO.DirectoryInfo aa in dir1.GetDirectories())
+                                foreach (System.IO.DirectoryInfo subDir in dir.GetDirectories())
                                 {
-                                    aa.Delete(true);
+                                    subDir.Delete(true);
                                 }
 
-                                dir1 = new System.IO.DirectoryInfo(projectPath + @"\temp\");
-                                System.IO.FileInfo[] items1 = dir1.GetFiles();
+                                dir = new System.IO.DirectoryInfo(projectPath + @"\temp\");
+                                System.IO.FileInfo[] tempFiles = dir.GetFiles();
                                 // The gdal log sits directly in temp and is still open at this
                                 // point, so this check finds at least that file and temp is kept.
-                                if (items1.Length == 0)
+                                if (tempFiles.Length == 0)
                                 {
                                     Directory.Delete(projectPath + @"\temp\");
                                 }
@@ -787,27 +783,27 @@ namespace GISdataDownloader
                         break;
 
                     case GSI_TILE_TYPE.VECTOR: // pbf
-                        string geomType1 = "_polylines";
-                        string geomType2 = "LINESTRING";
+                        string shpSuffix = "_polylines";
+                        string geometryType = "LINESTRING";
                         // An ITYPE of "Point" selects point output and "Polyline" selects polygon
                         // output. Any other value, including null, keeps the line output.
                         if (ITYPE== "Point")
                         {
-                            geomType1 = "_points";
-                            geomType2 = "POINT";
+                            shpSuffix = "_points";
+                            geometryType = "POINT";
                         }
                         else if (ITYPE == "Polyline")
                         {
-                            geomType1 = "_polygons";
-                            geomType2 = "POLYGON";
+                            shpSuffix = "_polygons";
+                            geometryType = "POLYGON";
                         }
                         // 出力ファイルの名前を決定する。
-                        string userFileName = projectPath + @"\" + id  + geomType1 + ".shp";
+                        string userFileName = projectPath + @"\" + id  + shpSuffix + ".shp";
 
                         // 出力ファイルが存在しているか。
                         if (File.Exists(userFileName))
                         {
-                            if (System.Windows.Forms.MessageBox.Show("既に " + id +geomType1 + ".shp のデータが存在します。削除しますか？", "警告",
+                            if (System.Windows.Forms.MessageBox.Show("既に " + id +shpSuffix + ".shp のデータが存在します。削除しますか？", "警告",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             {
                                 sw.Close();
@@ -835,11 +831,9 @@ namespace GISdataDownloader
                             }
                         }
 
-                        List<string> suceededFiles = new List<string>();
-
                         int i1 = 0;
                         // すべてのタイルに対して処理を行う。
-                        foreach (string gf in filesDownloaded)
+                        foreach (string gf in tileFiles)
                         {
                             // Vector tiles get no placeholder, so a failed download leaves no file
                             // and the tile is skipped here.
@@ -884,8 +878,7 @@ namespace GISdataDownloader
                                     }
                                     sr.Close();
 
-                                    string result2 = proc.StandardOutput.ReadToEnd();
-                                    gdalsw.WriteLine(result2);
+                                    gdalsw.WriteLine(proc.StandardOutput.ReadToEnd());
 
                                     proc.WaitForExit();
                                     proc.Close();
@@ -901,7 +894,7 @@ namespace GISdataDownloader
                         }
                         
                         // シェープファイルに出力
-                        string result1 = "";
+                        string ogrCommand = "";
                         Process proc1 = new System.Diagnostics.Process();
                         proc1.StartInfo.UseShellExecute = false;
                         proc1.StartInfo.RedirectStandardInput = true;
@@ -914,23 +907,21 @@ namespace GISdataDownloader
                         {
                             sr1.WriteLine(caller.form1.CFG.OSGEO4W_BAT_PATH);
                             sr1.WriteLine("cd " + QuotePath(geotifWorkFolder));
-                            // A is one double-quote character. It quotes the driver name because
-                            // the name contains a space.
-                            string A = @"""";
-                            string command = "-f " + A + "ESRI Shapefile" + A;
+                            // The driver name contains a space, so it is quoted.
+                            string quote = @"""";
+                            string format = "-f " + quote + "ESRI Shapefile" + quote;
 
                             // EPSG:3857 here and EPSG:3785 in the raster path are both codes for
                             // the same web Mercator projection.
-                            result1 = "ogr2ogr " + command + " -nlt " + geomType2 + " -skipfailures -lco " +
+                            ogrCommand = "ogr2ogr " + format + " -nlt " + geometryType + " -skipfailures -lco " +
                                                       "ENCODING=UTF-8 -t_srs EPSG:3857 "
-                                                      + QuotePath(projectPath + "\\" + Path.GetFileNameWithoutExtension(logfilename) + geomType1 + ".shp") + " "
+                                                      + QuotePath(projectPath + "\\" + Path.GetFileNameWithoutExtension(logfilename) + shpSuffix + ".shp") + " "
                                                     + QuotePath(geotifFolder + @"\merged.gpkg");
-                            sr1.WriteLine(result1);
+                            sr1.WriteLine(ogrCommand);
                             // Closing stdin ends the shell's input, so cmd exits after this one
                             // command even though no "exit" is sent.
                             sr1.Close();
-                            string result2 = proc1.StandardOutput.ReadToEnd();
-                            gdalsw.WriteLine(result2);
+                            gdalsw.WriteLine(proc1.StandardOutput.ReadToEnd());
 
                             proc1.WaitForExit();
                             proc1.Close();
@@ -960,24 +951,21 @@ namespace GISdataDownloader
 
                                         sr2.WriteLine("cd " + QuotePath(geotifWorkFolder));
 
-                                        string A = @"""";
-                                        string command = "-f " + A + "ESRI Shapefile" + A;
+                                        string quote = @"""";
+                                        string format = "-f " + quote + "ESRI Shapefile" + quote;
 
                                         // The class value has each single quote doubled for the
                                         // SQLite string literal, so ab'c becomes 'ab''c'. A null
                                         // class is treated as an empty string.
-                                        string D = A + "SELECT * FROM OGRGeoJSON WHERE class='";
-                                        string E = "'" + A;
-                                        string F = D + (caller.form1.FQDclass[i] ?? "").Replace("'", "''") + E;
+                                        string sql = quote + "SELECT * FROM OGRGeoJSON WHERE class='" + (caller.form1.FQDclass[i] ?? "").Replace("'", "''") + "'" + quote;
 
-                                        result1 = "ogr2ogr " + command + " -nlt " + geomType2 + " -skipfailures -lco " +
-                                                  "ENCODING=UTF-8 -t_srs EPSG:3857 -dialect SQLITE -sql " + F + " " 
+                                        ogrCommand = "ogr2ogr " + format + " -nlt " + geometryType + " -skipfailures -lco " +
+                                                  "ENCODING=UTF-8 -t_srs EPSG:3857 -dialect SQLITE -sql " + sql + " " 
                                                   + QuotePath(projectPath + @"\fqd_" + caller.form1.FQDclass[i] + ".shp") + " "
                                                 + QuotePath(geotifFolder + @"\merged.gpkg");
-                                        sr2.WriteLine(result1);
+                                        sr2.WriteLine(ogrCommand);
                                         sr2.Close();
-                                        string result2 = proc.StandardOutput.ReadToEnd();
-                                        gdalsw.WriteLine(result2);
+                                        gdalsw.WriteLine(proc.StandardOutput.ReadToEnd());
 
                                         proc.WaitForExit();
                                         proc.Close();
@@ -994,19 +982,19 @@ namespace GISdataDownloader
                             try
                             {
                                 geotifWorkFolder = projectPath + @"\temp\" + id;
-                                System.IO.DirectoryInfo dir1 = new System.IO.DirectoryInfo(geotifWorkFolder);
-                                foreach (System.IO.FileInfo file in dir1.GetFiles())
+                                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(geotifWorkFolder);
+                                foreach (System.IO.FileInfo file in dir.GetFiles())
                                 {
                                     file.Delete();
                                 }
-                                foreach (System.IO.DirectoryInfo aa in dir1.GetDirectories())
+                                foreach (System.IO.DirectoryInfo subDir in dir.GetDirectories())
                                 {
-                                    aa.Delete(true);
+                                    subDir.Delete(true);
                                 }
 
-                                dir1 = new System.IO.DirectoryInfo(projectPath + @"\temp\");
-                                System.IO.FileInfo[] items1 = dir1.GetFiles();
-                                if (items1.Length == 0)
+                                dir = new System.IO.DirectoryInfo(projectPath + @"\temp\");
+                                System.IO.FileInfo[] tempFiles = dir.GetFiles();
+                                if (tempFiles.Length == 0)
                                 {
                                     Directory.Delete(projectPath + @"\temp\");
                                 }

@@ -200,7 +200,7 @@ namespace GISdataDownloader
 
             // Every extent change from the page rebuilds the tile list, the area label and the
             // button state.
-            UpdateExlanation2();
+            UpdateDownloadList();
         }
 
 
@@ -218,12 +218,12 @@ namespace GISdataDownloader
 
                     //↓Mashup.jsを参考に
 
-                    left = (int)Math.Floor(((west / 180.0 + 1.0) * Math.Pow(2.0, (deflv - 0)) / 2.0));
-                    right = (int)Math.Floor(((east / 180.0 + 1.0) * Math.Pow(2.0, (deflv - 0)) / 2.0));
+                    left = (int)Math.Floor(((west / 180.0 + 1.0) * Math.Pow(2.0, deflv) / 2.0));
+                    right = (int)Math.Floor(((east / 180.0 + 1.0) * Math.Pow(2.0, deflv) / 2.0));
                     // Web Mercator row from latitude. The northern edge gives the smaller row, so
                     // top <= bottom when north > south.
-                    top = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + north / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, (deflv - 0)) / (2.0 * Math.PI));
-                    bottom = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + south / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, (deflv - 0)) / (2.0 * Math.PI));
+                    top = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + north / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, deflv) / (2.0 * Math.PI));
+                    bottom = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + south / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, deflv) / (2.0 * Math.PI));
                     // Both factors are int, and each is cast to long before multiplying. At zoom
                     // 18 a width of 262144 squared is about 6.9e10, beyond int range. A 3-column
                     // by 2-row box gives 6 tiles.
@@ -257,7 +257,7 @@ namespace GISdataDownloader
 
         double deg2rad(double deg)
         {
-            return ((deg - (0.0)) * Math.PI / 180.0);
+            return (deg * Math.PI / 180.0);
         }
 
         /// <summary>
@@ -271,13 +271,9 @@ namespace GISdataDownloader
         /// <returns></returns>
         double calcDistHubeny(double lat1, double lng1, double lat2, double lng2)
         {//直接計測範囲(=表示範囲≠取得範囲)から概略算出する
-            lat1 -= (0.0);
-            lng1 -= (0.0);
-            lat2 -= (0.0);
-            lng2 -= (0.0);
             //ここではGRS80楕円体の定数を用いる
             double a = 6378137.000;              //赤道半径
-            double b = 0.00669438002301188;      //離心率自乗
+            double e2 = 0.00669438002301188;     //離心率自乗
             double c = 6335439.32708317;         //赤道上の子午線曲率半径
             //緯度・経度をラジアンに変換
             double rad_lat1 = deg2rad(lat1);
@@ -287,20 +283,18 @@ namespace GISdataDownloader
             //差異計算
             double latDifference = rad_lat1 - rad_lat2; //緯度差
             double lngDifference = rad_lng1 - rad_lng2; //経度差
-            double latAveReciprocal = deg2rad((lat1 + lat2) / 2.0);
-            double w = Math.Sin(latAveReciprocal);
-            double v = Math.Sqrt(1.0 - b * w * w);
+            double latAverage = deg2rad((lat1 + lat2) / 2.0);
+            double sinLat = Math.Sin(latAverage);
+            double w = Math.Sqrt(1.0 - e2 * sinLat * sinLat);
             // M = c / W³, where W = sqrt(1 - e² sin² φ). At φ = 35°: W ≈ 0.998898, M ≈ 6356428 m,
             // so one degree of latitude ≈ 110.9 km.
-            double miridianLen = c / (v * v * v);  //子午線方向の曲線半径
-            double eastLen = a / v;
-            double x2 = latDifference * miridianLen;
+            double meridianRadius = c / (w * w * w);  //子午線方向の曲線半径
+            double primeVerticalRadius = a / w;
+            double meridianDistance = latDifference * meridianRadius;
             // Distance along the parallel uses N·cos φ at the mean latitude. The argument order
             // only sets signs, which squaring removes.
-            double y2 = lngDifference * eastLen * Math.Cos(latAveReciprocal);
-            double dist2 = Math.Sqrt(x2 * x2 + y2 * y2);
-
-            return dist2;
+            double parallelDistance = lngDifference * primeVerticalRadius * Math.Cos(latAverage);
+            return Math.Sqrt(meridianDistance * meridianDistance + parallelDistance * parallelDistance);
         }
 
 
@@ -373,9 +367,9 @@ namespace GISdataDownloader
             catch (Exception)
             { }
 
-            ConfirmDialogue ss = new ConfirmDialogue(this);
+            ConfirmDialogue dialogue = new ConfirmDialogue(this);
 
-            ss.ShowDialog();
+            dialogue.ShowDialog();
         }
 
 
@@ -397,7 +391,7 @@ namespace GISdataDownloader
 
         private void pictureBox_DEM_Click(object sender, EventArgs e)
         {
-            onTileSelected(sender, (int)0);
+            onTileSelected(sender, 0);
         }
 
         private void pictureBox_StdMap_Click(object sender, EventArgs e)
@@ -500,7 +494,7 @@ namespace GISdataDownloader
             // was.
             selectedTileIndeies.Sort();
 
-            UpdateExlanation2();
+            UpdateDownloadList();
         }
 
 
@@ -642,7 +636,7 @@ namespace GISdataDownloader
 
             selectedTileIndeies.Sort();
 
-            UpdateExlanation2();
+            UpdateDownloadList();
         }
 
         private void checkBox11_CheckedChanged(object sender, EventArgs e)
@@ -737,7 +731,7 @@ namespace GISdataDownloader
         /// Any exception is swallowed, so a failing dataset index stops the update partway and
         /// leaves the list and button with whatever was already set.
         /// </summary>
-        private void UpdateExlanation2()
+        private void UpdateDownloadList()
         {
             try
             {
@@ -754,7 +748,7 @@ namespace GISdataDownloader
 
                 //取得しようとしているタイルを列挙する
                 bool bAreaLimitOver = false;
-                int areasp = 0;
+                int areaSqKm = 0;
                 for (int i = 0; i < selectedTileIndeies.Count; i++)
                 {
                     textBox_download_list.Text += "(" + (i + 1).ToString() + ") ";
@@ -763,17 +757,17 @@ namespace GISdataDownloader
                     // default zoom, so the counts differ per dataset.
                     double deflv = CFG.GSItiles[selectedTileIndeies[i]].DefaultZoomLevel;
                     //↓Mashup.jsを参考に
-                    left = (int)Math.Floor(((west / 180.0 + 1.0) * Math.Pow(2.0, (deflv - 0)) / 2.0));
-                    right = (int)Math.Floor(((east / 180.0 + 1.0) * Math.Pow(2.0, (deflv - 0)) / 2.0));
-                    top = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + north / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, (deflv - 0)) / (2.0 * Math.PI));
-                    bottom = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + south / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, (deflv - 0)) / (2.0 * Math.PI));
+                    left = (int)Math.Floor(((west / 180.0 + 1.0) * Math.Pow(2.0, deflv) / 2.0));
+                    right = (int)Math.Floor(((east / 180.0 + 1.0) * Math.Pow(2.0, deflv) / 2.0));
+                    top = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + north / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, deflv) / (2.0 * Math.PI));
+                    bottom = (int)Math.Floor((-Math.Log(Math.Tan((45.0 + south / 2.0) * Math.PI / 180.0)) + (Math.PI)) * Math.Pow(2.0, deflv) / (2.0 * Math.PI));
                     estimatedNumberOftile = (long)(right - left + 1) * (long)(bottom - top + 1);
                     textBox_download_list.Text += " ダウンロード対象枚数：" 
                         + string.Format("{0:#,0}", estimatedNumberOftile) 
                         + System.Environment.NewLine;
                     //各タイルエリアについて取得面数が制限を超えているか調べる
                     double estarea_km = (calcDistHubeny(north, west, south, west) / 1000) * (calcDistHubeny(south, west, south, east) / 1000);
-                    areasp = (int)Math.Ceiling(estarea_km);
+                    areaSqKm = (int)Math.Ceiling(estarea_km);
                     // An area of 0, as when no extent has been reported yet (all four bounds 0),
                     // counts as over the limit.
                     if (estarea_km > CFG.limitAreaSQkm || estarea_km == 0)
@@ -786,9 +780,8 @@ namespace GISdataDownloader
 
                 if (bAreaLimitOver)
                 {
-                    bAreaLimitOver = true;
                     areaSizeLimitOver = true;
-                    label_limitover.Text = "取得対象エリア(" + areasp.ToString() 
+                    label_limitover.Text = "取得対象エリア(" + areaSqKm.ToString() 
                         + "平方km) 制限オーバー";
                     // With NO_AREA_LIMIT set, the button is not disabled here.
                     if (!CFG.NO_AREA_LIMIT) {
@@ -797,7 +790,7 @@ namespace GISdataDownloader
                 }
                 else
                 {
-                    label_limitover.Text = "取得対象エリア(" + areasp.ToString() + "平方km)";
+                    label_limitover.Text = "取得対象エリア(" + areaSqKm.ToString() + "平方km)";
                     areaSizeLimitOver = false;
                     button_GetDEM.Enabled = selectedTileIndeies.Count > 0;
                 }
@@ -819,7 +812,7 @@ namespace GISdataDownloader
             fbd.RootFolder = Environment.SpecialFolder.MyComputer;
             //最初に選択するフォルダを指定する
             //RootFolder以下にあるフォルダである必要がある
-            fbd.SelectedPath = Environment.SpecialFolder.MyComputer.ToString(); ;
+            fbd.SelectedPath = Environment.SpecialFolder.MyComputer.ToString();
 
             //ユーザーが新しいフォルダを作成できるようにする
             //デフォルトでTrue

@@ -34,8 +34,7 @@ namespace GISdataDownloader
         {
             // Every character that takes two bytes in Shift_JIS makes the byte count exceed the
             // character length, so only single-byte characters pass.
-            int num = sjisEnc.GetByteCount(str);
-            return num == str.Length;
+            return sjisEnc.GetByteCount(str) == str.Length;
         }
     }
 

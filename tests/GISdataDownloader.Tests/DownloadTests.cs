@@ -120,6 +120,12 @@ namespace GISdataDownloader.Tests
             return int.Parse(Regex.Match(info, @"Feature Count: (\d+)").Groups[1].Value);
         }
 
+        /// <summary>データセットのログ(Shift_JIS)。末尾の改行は除く</summary>
+        static string Log(string project, string id)
+        {
+            return File.ReadAllText(Path.Combine(project, id + ".log"), Encoding.GetEncoding("shift_jis")).TrimEnd();
+        }
+
         /// <summary>Web メルカトル(m)の GeoTIFF が範囲を含む</summary>
         static void AssertCovers(string json, double north, double east, double south, double west)
         {
@@ -147,8 +153,7 @@ namespace GISdataDownloader.Tests
                 double summit = double.Parse(Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 138.7274 35.3606"), CultureInfo.InvariantCulture);
                 Assert.InRange(summit, 3700, 3900);
 
-                string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
-                Assert.EndsWith("結果＝正常終了", log.TrimEnd());
+                Assert.EndsWith("結果＝正常終了", Log(project, "dem5a"));
                 Assert.Empty(boxes.Captions);
             }
         }
@@ -167,8 +172,7 @@ namespace GISdataDownloader.Tests
                 Assert.Equal(new[] { 256.0 * 2, 256.0 * 2 }, Numbers(json, "size"));
                 Assert.Equal(3, Regex.Matches(json, "\"band\":").Count);
                 AssertCovers(json, 35.3605, 138.7319, 35.3594, 138.7306);
-                string log = File.ReadAllText(Path.Combine(project, "std.log"), Encoding.GetEncoding("shift_jis"));
-                Assert.EndsWith("結果＝正常終了", log.TrimEnd());
+                Assert.EndsWith("結果＝正常終了", Log(project, "std"));
                 Assert.Empty(boxes.Captions);
             }
         }
@@ -195,7 +199,7 @@ namespace GISdataDownloader.Tests
                 // 上書きしない実行では、残したタイルを数えて変換する
                 Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, false));
                 Assert.Equal(12, Directory.GetFiles(Path.Combine(project, "GSIData")).Length);
-                Assert.EndsWith("結果＝正常終了", File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis")).TrimEnd());
+                Assert.EndsWith("結果＝正常終了", Log(project, "dem5a"));
                 Assert.Empty(boxes.Captions);
             }
         }
@@ -211,8 +215,7 @@ namespace GISdataDownloader.Tests
                 Assert.True(form.CFG.GSItiles[0].downloadTiles(project, 24.55, 122.04, 24.535, 121.99, caller, true));
 
                 Assert.Equal(new[] { "警告" }, boxes.Captions);
-                string log = File.ReadAllText(Path.Combine(project, "dem5a.log"), Encoding.GetEncoding("shift_jis"));
-                Assert.Contains("警告＝一部のデータが欠損", log);
+                Assert.Contains("警告＝一部のデータが欠損", Log(project, "dem5a"));
                 string tif = Path.Combine(project, "GSIData", "dem5a.tif");
                 // 代わりのタイル(e)は高さ0、配信されたタイルは値を持つ
                 Assert.Equal("0", Run("gdallocationinfo", "-valonly -wgs84 \"" + tif + "\" 121.988 24.544").Trim());
@@ -227,11 +230,10 @@ namespace GISdataDownloader.Tests
             using (var form = MainWindowOnStandIn())
             using (var caller = new ConfirmDialogue(form))
             {
-                Func<string, string> log = id => File.ReadAllText(Path.Combine(project, id + ".log"), Encoding.GetEncoding("shift_jis")).TrimEnd();
                 // 日本の外(北緯10度)
                 Assert.False(form.CFG.GSItiles[0].downloadTiles(project, 10.01, 138.01, 10.0, 138.0, caller, true));
                 Assert.Equal(new[] { "エラー" }, boxes.Captions);
-                Assert.EndsWith("結果＝ダウンロード対象無しにより中止", log("dem5a"));
+                Assert.EndsWith("結果＝ダウンロード対象無しにより中止", Log(project, "dem5a"));
 
                 // 配信されないタイルの代わりにする emptydem.txt が実行ファイルの横にない
                 string emptydem = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "emptydem.txt");
@@ -244,7 +246,7 @@ namespace GISdataDownloader.Tests
                 {
                     File.Move(emptydem + ".moved", emptydem);
                 }
-                Assert.EndsWith("結果＝エラーにより中止", log("dem5a"));
+                Assert.EndsWith("結果＝エラーにより中止", Log(project, "dem5a"));
                 Assert.True(form.CFG.GSItiles[0].downloadTiles(project, N, E, S, W, caller, true));
 
                 // 画像として読めないタイル(標高テキスト)は変換でエラーになる
@@ -252,7 +254,7 @@ namespace GISdataDownloader.Tests
                 string uri = std.URI;
                 std.URI = uri.Replace("std/{z}/{x}/{y}.png", "dem5a/{z}/{x}/{y}.txt");
                 Assert.False(std.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
-                Assert.EndsWith("結果＝エラーにより中止", log("std"));
+                Assert.EndsWith("結果＝エラーにより中止", Log(project, "std"));
                 std.URI = uri;
                 Assert.True(std.downloadTiles(project, 35.3605, 138.7319, 35.3594, 138.7306, caller, true));
                 Assert.Equal(new[] { "エラー", "エラー", "エラー" }, boxes.Captions);
@@ -282,8 +284,7 @@ namespace GISdataDownloader.Tests
                 clicker.Start();
                 dialog.ShowDialog();
 
-                string log = File.ReadAllText(Path.Combine(project, "seamlessphoto.log"), Encoding.GetEncoding("shift_jis"));
-                Assert.EndsWith("結果＝オペレーションにより中止", log.TrimEnd());
+                Assert.EndsWith("結果＝オペレーションにより中止", Log(project, "seamlessphoto"));
                 Assert.Equal(90, FeatureCount(Path.Combine(project, "experimental_rdcl_polylines.shp")));
                 // エラーの確認はなく、最後に「処理を終了しました」
                 Assert.Equal(new[] { "確認" }, boxes.Captions);
